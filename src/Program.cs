@@ -11,7 +11,7 @@ namespace ConsoleApp1
         {
             // The path points to the parent of the working directory, and FileMode.Open throws if
             // the file is missing.
-            FileStream fs = new FileStream(@"..\diszek.txt", FileMode.Open, FileAccess.Read);
+            FileStream fs = new FileStream(@"../diszek.txt", FileMode.Open, FileAccess.Read);
             StreamReader sr = new StreamReader(fs);
             string sor = sr.ReadLine();
             while(sor != null)
