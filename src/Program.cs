@@ -106,7 +106,7 @@ namespace ConsoleApp1
             }
             return db;
         }
-        public static int HaranglEladottdb()
+        public static int HarangEladottdb()
         {
             int db = 0;
             foreach (NapiMunka munka in Data.adatok)
@@ -127,7 +127,7 @@ namespace ConsoleApp1
         public static void Feladat7()
         {
             int minVal;
-            int harang = HaranglEladottdb();
+            int harang = HarangEladottdb();
             int fenyo = FenyoEladottdb();
             int angyal = AngyalEladottdb();
             int[] tomb = { harang, fenyo, angyal };
