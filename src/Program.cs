@@ -155,19 +155,19 @@ namespace ConsoleApp1
             //feltételezem stringként kell kiíratnom a bontott adatokat.
             FileStream fs = new FileStream("bevetel.txt", FileMode.Create, FileAccess.Write);
             StreamWriter sw = new StreamWriter(fs);
-            int var = 0;
+            int db = 0;
             foreach(NapiMunka munka in Data.adatok)
             {
                 
                 // The threshold is inclusive, so a day with exactly 10000 is written and counted.
                 if (munka.NapiBevetel() >= 10000)
                 {
-                    var++;
+                    db++;
                     sw.WriteLine($"{munka.Nap};{munka.NapiBevetel()}");
                 }
             }
             // The count line is written after all the day lines, as the last line of the file.
-            sw.WriteLine($"{var} napon volt legalább 10000 Ft a bevétel.");
+            sw.WriteLine($"{db} napon volt legalább 10000 Ft a bevétel.");
             sw.Close();
             fs.Close();
         }
